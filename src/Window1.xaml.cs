@@ -40,13 +40,14 @@ namespace DependentCombosInColumns
 
         /// <summary>
         /// The window-level ComboBox style wires this up, so it runs for every ComboBox in this
-        /// window. Only the first added item is read, and it is cast to string.
+        /// window. Only a pick in the Country editor, whose items are the country list, refills the
+        /// city list. Only the first added item is read, and it is cast to string.
         /// </summary>
         private void OnComboSelectionChanged(object sender, SelectionChangedEventArgs args)
         {
             // A selection change can add nothing. In that case the city list keeps its previous
             // items.
-            if (args.AddedItems.Count > 0)
+            if (args.AddedItems.Count > 0 && (sender as ComboBox).ItemsSource == RadGridView1.Columns[0].EditorSettings.ItemsSource)
             {
                 (RadGridView1.Columns[1].EditorSettings as ComboBoxEditorSettings).ItemsSource = GetListOfCitiesForCountry((string)args.AddedItems[0]);
             }
@@ -73,7 +74,7 @@ namespace DependentCombosInColumns
 
         private static IEnumerable GetCountries()
         {
-            string[] countries = new string[3];
+            string[] countries = new string[2];
             countries[0] = "USA";
             countries[1] = "Italy";
             return countries;
