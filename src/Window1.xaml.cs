@@ -56,9 +56,9 @@ namespace DependentCombosInColumns
         /// <summary>
         /// Any value other than "USA" gets the Italian cities.
         /// </summary>
-        private IEnumerable GetListOfCitiesForCountry(string Country)
+        private IEnumerable GetListOfCitiesForCountry(string country)
         {
-            if (Country == "USA") return GetCitiesInUSA();
+            if (country == "USA") return GetCitiesInUSA();
             else return GetCitiesInItaly();
         }
         private IEnumerable GetCitiesInItaly()
