@@ -63,13 +63,11 @@ namespace DependentCombosInColumns
         }
         private IEnumerable GetCitiesInItaly()
         {
-            string[] cities = new string[] { "Milano", "Rome" };
-            return cities;
+            return new string[] { "Milano", "Rome" };
         }
         private IEnumerable GetCitiesInUSA()
         {
-            string[] cities = new string[] { "Las Vegas", "Los Angeles" };
-            return cities;
+            return new string[] { "Las Vegas", "Los Angeles" };
         }
 
         private static IEnumerable GetCountries()
