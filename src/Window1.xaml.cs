@@ -49,7 +49,7 @@ namespace DependentCombosInColumns
             // items.
             if (args.AddedItems.Count > 0 && (sender as ComboBox).ItemsSource == RadGridView1.Columns[0].EditorSettings.ItemsSource)
             {
-                (RadGridView1.Columns[1].EditorSettings as ComboBoxEditorSettings).ItemsSource = GetListOfCitiesForCountry((string)args.AddedItems[0]);
+                RadGridView1.Columns[1].EditorSettings.ItemsSource = GetListOfCitiesForCountry((string)args.AddedItems[0]);
             }
             RadGridView1.UpdateLayout();
         }
